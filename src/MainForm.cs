@@ -33,7 +33,7 @@ namespace mpss
 
             foreach ( mpss.db.DatabaseItem section in this.db.sections )
             {
-                // Sections with an empty name are left out of the combo box.
+                // loadSectionFiles keeps only named sections, so the combo index is the index in db.sections.
                 if (section.getSectionName().Length > 0)
                 {
                     comboSections.Items.Add(section.getSectionName());
@@ -116,6 +116,8 @@ namespace mpss
 
 
             learningForm.ShowDialog();
+            ((mpss.db.DatabaseItem)this.db.sections[comboSections.SelectedIndex]).sectionLog_.dailyLog_.Add(learningForm.learningManager_.log_);
+            RefreshQuestionLog();
         }
 
         /// <summary>
@@ -352,7 +354,32 @@ namespace mpss
             // selected.
             comboLearningCount.SelectedIndex = Math.Min(2, comboLearningCount.Items.Count - 1);
 
+            RefreshQuestionLog();
+        }
 
+        /// <summary>
+        /// 一覧タブを、選択中の問題集の学習履歴で作り直す
+        /// </summary>
+        private void RefreshQuestionLog()
+        {
+            mpss.db.DatabaseItem databaseItem = (mpss.db.DatabaseItem)this.db.sections[comboSections.SelectedIndex];
+            mpss.db.Section section = databaseItem.getSection();
+            // 一覧タブ：正 = nc1 + nc2、不 = ni1 + ni2 を、この問題集の全ての学習履歴について合計する。
+            listQuestions.Items.Clear();
+            for (int i = 0; i < section.questions.Count; ++i)
+            {
+                int correct = 0;
+                int mistake = 0;
+                foreach (mpss.db.DailySectionLog log in databaseItem.sectionLog_.dailyLog_)
+                {
+                    correct += log.questionLog_[i].nc1 + log.questionLog_[i].nc2;
+                    mistake += log.questionLog_[i].ni1 + log.questionLog_[i].ni2;
+                }
+                string rate = (correct + mistake > 0) ? String.Format("{0:0}%", 100.0 * correct / (correct + mistake)) : "";
+                listQuestions.Items.Add(new ListViewItem(new string[] {
+                    section.questions[i].getQuestionExpandedNoRet(), section.questions[i].getAnswerNoRet(),
+                    correct.ToString(), mistake.ToString(), rate }));
+            }
         }
 
         private void menuPreview_Click(object sender, EventArgs e)

@@ -12,7 +12,7 @@ namespace mpss.db {
     public string strFilepath_;
     private string strSectionName_;
     Section section_ = null;
-    SectionLog sectionLog_ = new SectionLog();
+    internal SectionLog sectionLog_ = new SectionLog();
 
     public DatabaseItem(string a_strFilepath) {
       this.strFilepath_ = a_strFilepath;
