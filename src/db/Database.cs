@@ -8,7 +8,8 @@ namespace mpss.db {
     public List<DatabaseItem> sections = new List<DatabaseItem>();
 
     /// <summary>
-    /// Looks only one folder level down; a file is kept only if its section name can be read.
+    /// Looks only one folder level down; a file is kept only if its section name can be read and is
+    /// not empty.
     /// </summary>
     internal bool loadSectionFiles(String a_strDataFolder) {
       var di = new DirectoryInfo(a_strDataFolder);
@@ -16,7 +17,7 @@ namespace mpss.db {
         foreach (var sfi in sdi.GetFiles("*.pssdb7x")) {
           var dbi = new DatabaseItem(sfi.FullName);
           var strSectionName = dbi.getSectionName();
-          if (strSectionName != null) {
+          if (!String.IsNullOrEmpty(strSectionName)) {
             sections.Add(dbi);
           }
         }
