@@ -42,12 +42,12 @@ namespace mpss
             // columnQuestion
             // 
             this.columnQuestion.Text = "問題文";
-            this.columnQuestion.Width = 240;
+            this.columnQuestion.Width = 120;
             // 
             // columnAnswer
             // 
             this.columnAnswer.Text = "正解文";
-            this.columnAnswer.Width = 220;
+            this.columnAnswer.Width = 120;
             // 
             // QuestionPreviewForm
             // 
@@ -58,7 +58,7 @@ namespace mpss
             this.Location = new System.Drawing.Point(0, 52);
             this.Menu = this.mainMenu1;
             this.Name = "QuestionPreviewForm";
-            this.Text = "問題一覧 - PSS";
+            this.Text = "問題一覧";
             this.Load += new System.EventHandler(this.OnLoad);
             this.ResumeLayout(false);
         }

@@ -106,19 +106,21 @@ namespace mpss.Tests
             Ui.Book(folder, "a/one.pssdb7x", "One", "q", "a");
             using (MainForm main = Ui.Start(folder))
             {
-                string shown = null;
+                Form shown = null;
                 Ui.Modal(() => Ui.Click(main, "menuOption"), form =>
                 {
-                    shown = form.Text;
+                    shown = form;
                     Ui.Click(form, "menuClose");
                 });
-                Assert.Equal("Option - PSS", shown);
+                Assert.IsType<OptionForm>(shown);
+                Assert.True(shown.IsDisposed);
+                string caption = null;
                 Ui.Modal(() => Ui.Click(main, "menuVersion"), form =>
                 {
-                    shown = form.Text;
+                    caption = form.Text;
                     form.Close();
                 });
-                Assert.Equal("バージョン情報", shown);
+                Assert.Equal("バージョン情報", caption);
             }
         }
     }

@@ -54,7 +54,7 @@ namespace mpss.learning
             this.Controls.Add(this.buttonCorrect);
             this.Controls.Add(this.buttonMistake);
             this.Name = "LearningFormCard";
-            this.Text = "カードモード - PSS";
+            this.Text = "カードモード";
             this.ResumeLayout(false);
         }
 

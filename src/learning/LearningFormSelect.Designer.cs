@@ -62,7 +62,7 @@ namespace mpss.learning
             this.Controls.Add(this.buttonChoice3);
             this.Controls.Add(this.buttonChoice4);
             this.Name = "LearningFormSelect";
-            this.Text = "4択モード - PSS";
+            this.Text = "4択モード";
             this.ResumeLayout(false);
         }
 
