@@ -1,5 +1,6 @@
-using System.IO;
+using System.Diagnostics;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using mpss.learning;
 using Xunit;
@@ -48,6 +49,13 @@ namespace mpss.Tests
             {
                 Ui.Click(form, "menuModeSelect4R");
                 Ui.Click(form, "menuClose");
+            }
+            // 閉じる calls Application.Exit, whose quit message would end the next dialog: let it arrive and pass.
+            Stopwatch watch = Stopwatch.StartNew();
+            while (watch.ElapsedMilliseconds < 500)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
             }
             MainOption saved = new MainOption();
             saved.load();
