@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using mpss.db;
@@ -19,17 +18,6 @@ namespace mpss.Tests
             section.questions.Add(new Question { question = "q1", answer = "a1" });
             section.questions.Add(new Question { question = "q2", answer = "a2" });
             return section;
-        }
-
-        static void PumpUntil(Func<bool> done, int seconds)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!done() && watch.Elapsed.TotalSeconds < seconds)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-            Assert.True(done(), "timed out");
         }
 
         /// <summary>
@@ -120,7 +108,7 @@ namespace mpss.Tests
             using (LearningFormSelect drill = new LearningFormSelect { section_ = section, idxQuestions_ = new List<int> { 0 } })
             {
                 drill.Show();
-                PumpUntil(() => drill.learningManager_.replyState_ == ReplyState.LEARNING, 5);
+                Ui.PumpUntil(() => drill.learningManager_.replyState_ == ReplyState.LEARNING, 5);
                 List<string> texts = Choices(drill).Select(b => b.Text).ToList();
                 Assert.Equal(4, texts.Count);
                 Assert.Equal(4, texts.Distinct().Count());
@@ -132,7 +120,7 @@ namespace mpss.Tests
         public void MissedAndTimedOutQuestionsComeBackTwiceAndEndIgnoresKeys()
         {
             LearningManager manager = new LearningManager(TwoQuestions(), null);
-            PumpUntil(() => manager.replyState_ == ReplyState.LEARNING, 5);
+            Ui.PumpUntil(() => manager.replyState_ == ReplyState.LEARNING, 5);
             int missed = manager.qidLearning_;
             manager.Reply(AnswerState.MISTAKE);
             Assert.Equal(ReplyState.RE_LEARNING, manager.replyState_);
@@ -141,7 +129,7 @@ namespace mpss.Tests
             manager.Reply(AnswerState.CORRECT);
             int timedOut = manager.qidLearning_;
             Assert.NotEqual(missed, timedOut);
-            PumpUntil(() => manager.replyState_ == ReplyState.RE_LEARNING, 15);
+            Ui.PumpUntil(() => manager.replyState_ == ReplyState.RE_LEARNING, 15);
             manager.Reply(AnswerState.CORRECT);
 
             foreach (LearningState round in new[] { LearningState.MISTAKE_LEARNING, LearningState.MISTAKE_LEARNING2 })

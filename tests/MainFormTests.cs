@@ -1,6 +1,5 @@
 using System.Diagnostics;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using mpss.learning;
 using Xunit;
@@ -52,11 +51,7 @@ namespace mpss.Tests
             }
             // 閉じる calls Application.Exit, whose quit message would end the next dialog: let it arrive and pass.
             Stopwatch watch = Stopwatch.StartNew();
-            while (watch.ElapsedMilliseconds < 500)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
+            Ui.PumpUntil(() => watch.ElapsedMilliseconds >= 500, 5);
             MainOption saved = new MainOption();
             saved.load();
             Assert.Equal(LearningMode.LM_SELECT4R, saved.learningMode);

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -71,6 +72,18 @@ namespace mpss.Tests
             MenuItem menu = Get<MenuItem>(form, menuItem);
             typeof(MenuItem).GetMethod("OnPopup", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(menu, new object[] { EventArgs.Empty });
             return menu;
+        }
+
+        /// <summary>Processes this thread's messages until done holds, failing after the given seconds.</summary>
+        public static void PumpUntil(Func<bool> done, int seconds)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done() && watch.Elapsed.TotalSeconds < seconds)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.True(done(), "timed out");
         }
 
         /// <summary>
