@@ -24,7 +24,7 @@ namespace mpss.db {
     /// </summary>
     private bool loadSectionName() {
       string strFilepath_ = this.strFilepath_;
-      FileStream fs = new FileStream(strFilepath_, FileMode.Open);
+      FileStream fs = new FileStream(strFilepath_, FileMode.Open, FileAccess.Read);
       XmlTextReader xml_reader = new XmlTextReader(fs);
       // With the resolver set to null, external entities and DTDs named in the file are not
       // fetched.
@@ -86,7 +86,7 @@ namespace mpss.db {
 
       //load
       String strFilepath_ = this.strFilepath_;
-      FileStream fs = new FileStream(strFilepath_, FileMode.Open);
+      FileStream fs = new FileStream(strFilepath_, FileMode.Open, FileAccess.Read);
       try {
         using (XmlTextReader xml_reader = new XmlTextReader(fs)) {
           xml_reader.XmlResolver = null;
@@ -95,12 +95,15 @@ namespace mpss.db {
           section_.name = xml_reader.ReadElementString("name");
 
           while (xml_reader.ReadToFollowing("problem")) {
-            // The step past the problem start tag makes the next search look inside this problem,
-            // not match the tag it stopped on.
+            // The step past the problem start tag lands on <question> itself when no whitespace
+            // stands between the tags; the search runs only otherwise, as it never matches the
+            // tag it stands on.
             xml_reader.Read(); //<problem>次が
             Question q = new Question();
             //question
-            xml_reader.ReadToFollowing("question");
+            if (xml_reader.Name != "question") {
+              xml_reader.ReadToFollowing("question");
+            }
             // ReadString joins the text up to the next markup, so markup inside question or answer
             // cuts the text short.
             q.question = xml_reader.ReadString();
