@@ -45,9 +45,9 @@ namespace mpss
                 // Setting SelectedIndex raises SelectedIndexChanged, so MyOnChangedSection runs
                 // both from that handler and from the call below.
                 comboSections.SelectedIndex = 0;
-            }
 
-            MyOnChangedSection();
+                MyOnChangedSection();
+            }
         }
 
         /// <summary>
@@ -102,7 +102,17 @@ namespace mpss
             // Seeding from TickCount gives each session a different question order.
             System.Random random = new System.Random(System.Environment.TickCount);
             // int.Parse accepts the leading space that the drop-down entries carry, e.g. " 50".
-            int q_count = int.Parse(this.comboLearningCount.Text);
+            int q_count;
+            try
+            {
+                q_count = int.Parse(this.comboLearningCount.Text);
+            }
+            catch (Exception ex)
+            {
+                learningForm.Dispose();
+                MessageBox.Show(String.Format("エラーが発生しました：{0}", ex.Message));
+                return;
+            }
             // Draws without replacement: each picked index leaves the pool, so no question repeats
             // and at most section.questions.Count are chosen. With 5 questions and a count of 10,
             // all 5 are asked in random order.
@@ -117,6 +127,7 @@ namespace mpss
 
             learningForm.ShowDialog();
             ((mpss.db.DatabaseItem)this.db.sections[comboSections.SelectedIndex]).sectionLog_.dailyLog_.Add(learningForm.learningManager_.log_);
+            learningForm.Dispose();
             RefreshQuestionLog();
         }
 
@@ -396,6 +407,7 @@ namespace mpss
             }
             
             f.ShowDialog();
+            f.Dispose();
         }
 
         private void comboSections_SelectedIndexChanged(object sender, EventArgs e)

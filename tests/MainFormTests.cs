@@ -37,6 +37,14 @@ namespace mpss.Tests
                 Assert.Equal(0, sections.SelectedIndex);
                 Assert.Equal(" 12", questionCount.Text);
             }
+            // With no book to list, the window still opens, and a drill start only says it failed.
+            using (MainForm form = Ui.Start(Ui.NewDataFolder()))
+            {
+                Assert.Empty(Ui.Get<ComboBox>(form, "comboSections").Items);
+                Form shown = null;
+                Ui.Modal(() => Ui.Click(form, "menuStartLearning"), dialog => { shown = dialog; dialog.Close(); });
+                Assert.True(shown != null && !(shown is LearningFormBase), "a message, not a drill");
+            }
         }
 
         [Fact]
@@ -99,6 +107,11 @@ namespace mpss.Tests
                     form.Close();
                 });
                 Assert.Equal(3, asked);
+
+                Ui.Get<ComboBox>(main, "comboLearningCount").Text = "abc";
+                Form shown = null;
+                Ui.Modal(() => Ui.Click(main, "menuStartLearning"), form => { shown = form; form.Close(); });
+                Assert.True(shown != null && !(shown is LearningFormBase), "a message, not a drill");
             }
         }
 
