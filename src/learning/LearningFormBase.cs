@@ -18,7 +18,7 @@ namespace mpss.learning {
     }
 
     private void LearningFormBase_FormClosed(object sender, FormClosedEventArgs e) {
-      // The timer keeps ticking after the form is gone; cancelled, it raises no more timeouts.
+      // Cancelled, the timer stops, so it neither ticks nor raises timeouts after the form is gone.
       learningManager_.timer_.CancelTimer();
       learningManager_.timer_.TickEvent -= new EventHandler(this.OnTick);
     }

@@ -85,9 +85,10 @@ namespace mpss.learning
         /// <returns>成功か</returns>
         public bool CancelTimer()
         {
-            // The timer keeps ticking; with the timeout at 0, timer_Tick never raises TimeoutEvent
-            // again and only raises TickEvent.
+            // The timer stops ticking until the next Start, and with the timeout at 0 progress
+            // reads as complete.
             timeoutMilliSec_ = 0;
+            timer_.Enabled = false;
             return true;
         }
 
