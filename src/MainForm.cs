@@ -31,12 +31,12 @@ namespace mpss
 
             this.db.loadSectionFiles(option.strDataFolderPath);
 
-            foreach ( mpss.db.DatabaseItem section in this.db.sections )
+            foreach ( mpss.db.DatabaseItem databaseItem in this.db.sections )
             {
                 // loadSectionFiles keeps only named sections, so the combo index is the index in db.sections.
-                if (section.getSectionName().Length > 0)
+                if (databaseItem.getSectionName().Length > 0)
                 {
-                    comboSections.Items.Add(section.getSectionName());
+                    comboSections.Items.Add(databaseItem.getSectionName());
                 }
             }
 
@@ -62,7 +62,7 @@ namespace mpss
             {
                 // Any failure while looking up or loading the selected section is shown to the
                 // user, and no session starts.
-                mpss.db.DatabaseItem databaseItem = (mpss.db.DatabaseItem)this.db.sections[comboSections.SelectedIndex];
+                mpss.db.DatabaseItem databaseItem = this.db.sections[comboSections.SelectedIndex];
                 section = databaseItem.getSection();
             }
             catch (Exception ex)
@@ -126,7 +126,7 @@ namespace mpss
 
 
             learningForm.ShowDialog();
-            ((mpss.db.DatabaseItem)this.db.sections[comboSections.SelectedIndex]).sectionLog_.dailyLog_.Add(learningForm.learningManager_.log_);
+            this.db.sections[comboSections.SelectedIndex].sectionLog_.dailyLog_.Add(learningForm.learningManager_.log_);
             learningForm.Dispose();
             RefreshQuestionLog();
         }
@@ -291,10 +291,10 @@ namespace mpss
             popupSectionMenuItems.Clear();
             for ( int i = 0; i < this.db.sections.Count; ++i )
             {
-                mpss.db.DatabaseItem section = (mpss.db.DatabaseItem)this.db.sections[i];
+                mpss.db.DatabaseItem databaseItem = this.db.sections[i];
 
                 MenuItem mi = new MenuItem();
-                mi.Text = section.getSectionName();
+                mi.Text = databaseItem.getSectionName();
                 mi.Enabled = true;
                 mi.Click += new EventHandler(this.menuItemSection_Click);
                 if (i == comboSections.SelectedIndex)
@@ -344,9 +344,9 @@ namespace mpss
         /// </summary>
         private void MyOnChangedSection()
         {
-            mpss.db.Section section = ((mpss.db.DatabaseItem)this.db.sections[comboSections.SelectedIndex]).getSection();
+            mpss.db.Section section = this.db.sections[comboSections.SelectedIndex].getSection();
 
-            this.textQuestionCount.Text = String.Format(" {0}", System.Convert.ToString(section.questions.Count));
+            this.textQuestionCount.Text = String.Format(" {0}", section.questions.Count);
 
             
             // Only counts that fit the section are offered; with 40 questions the list holds " 10"
@@ -357,7 +357,7 @@ namespace mpss
             {
                 if ( questionCount <= section.questions.Count )
                 {
-                    comboLearningCount.Items.Add(String.Format(" {0}", System.Convert.ToString(questionCount)));
+                    comboLearningCount.Items.Add(String.Format(" {0}", questionCount));
                 }
             }
             // Selects the third entry (" 50") when at least three fit, otherwise the last one;
@@ -373,7 +373,7 @@ namespace mpss
         /// </summary>
         private void RefreshQuestionLog()
         {
-            mpss.db.DatabaseItem databaseItem = (mpss.db.DatabaseItem)this.db.sections[comboSections.SelectedIndex];
+            mpss.db.DatabaseItem databaseItem = this.db.sections[comboSections.SelectedIndex];
             mpss.db.Section section = databaseItem.getSection();
             // 一覧タブ：正 = nc1 + nc2、不 = ni1 + ni2 を、この問題集の全ての学習履歴について合計する。
             listQuestions.Items.Clear();
@@ -398,7 +398,7 @@ namespace mpss
             QuestionPreviewForm f = new QuestionPreviewForm();
             try
             {
-                mpss.db.DatabaseItem databaseItem = (mpss.db.DatabaseItem)this.db.sections[comboSections.SelectedIndex];
+                mpss.db.DatabaseItem databaseItem = this.db.sections[comboSections.SelectedIndex];
                 f.section_ = databaseItem.getSection();
             }
             catch (Exception ex)
