@@ -23,7 +23,6 @@ namespace mpss.db {
     /// question.
     /// </summary>
     private bool loadSectionName() {
-      string strFilepath_ = this.strFilepath_;
       FileStream fs = new FileStream(strFilepath_, FileMode.Open, FileAccess.Read);
       XmlTextReader xml_reader = new XmlTextReader(fs);
       // With the resolver set to null, external entities and DTDs named in the file are not
@@ -85,7 +84,6 @@ namespace mpss.db {
       }
 
       //load
-      String strFilepath_ = this.strFilepath_;
       FileStream fs = new FileStream(strFilepath_, FileMode.Open, FileAccess.Read);
       try {
         using (XmlTextReader xml_reader = new XmlTextReader(fs)) {
