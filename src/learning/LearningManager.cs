@@ -30,21 +30,21 @@ namespace mpss.learning {
     public ReplyState replyState_;
 
     /// <summary>
-    /// Builds the drill for one section; idx_ limits it to those question indexes, or null asks
-    /// every question once in the first round.
+    /// Builds the drill for one section; idxQuestions limits it to those question indexes, or null
+    /// asks every question once in the first round.
     /// </summary>
-    public LearningManager(mpss.db.Section section, List<int> idx_) {
+    public LearningManager(mpss.db.Section section, List<int> idxQuestions) {
       section_ = section;
       timer_ = new TimerController();
       timer_.TimeoutEvent += new EventHandler(OnTimeout);
-      MakeInitialQuestions(idx_);
+      MakeInitialQuestions(idxQuestions);
       MakeInitialLog();
       EnterReplyState(ReplyState.WAITING_FOR_START, 2000);
       // Picks the first question at once, while still WAITING_FOR_START, so no miss is recorded;
       // an empty list goes straight to END.
       if (!NextQuestion(AnswerState.CORRECT)) {
         EnterReplyState(ReplyState.END, 5000);
-      };
+      }
     }
 
     /// <summary>
@@ -54,12 +54,12 @@ namespace mpss.learning {
     private void OnTimeout(Object sender, EventArgs e) {
       switch (replyState_) {
       case ReplyState.WAITING_FOR_START:
-        /// 1問目を出題
+        // 1問目を出題
         EnterReplyState(ReplyState.LEARNING, 10000);
         EnterLearningState(LearningState.FIRST_LEARNING);
         break;
       case ReplyState.LEARNING:
-        /// 時間切れでタイムアップ
+        // 時間切れでタイムアップ
         answerState_ = AnswerState.MISTAKE;
         EnterReplyState(ReplyState.RE_LEARNING, 0);
         break;
@@ -76,14 +76,14 @@ namespace mpss.learning {
       TimeoutEvent?.Invoke(this, new EventArgs());
     }
 
-    bool MakeInitialQuestions(List<int> idx_) {
-      if (idx_ == null) {
+    bool MakeInitialQuestions(List<int> idxQuestions) {
+      if (idxQuestions == null) {
         for (int i = 0; i < section_.questions.Count; i++) {
           idxRemainQuestions_.Add(i);
         }
       } else {
         // The caller's list is used as is, not copied, so picking questions removes items from it.
-        idxRemainQuestions_ = idx_;
+        idxRemainQuestions_ = idxQuestions;
       }
       return true;
     }
@@ -120,17 +120,17 @@ namespace mpss.learning {
     /// The timer is restarted before the state changes, so the state stored when it fires is
     /// whichever was entered last.
     /// </summary>
-    void EnterReplyState(ReplyState rs_, int timeoutMilliSec_) {
-      timer_.Start(timeoutMilliSec_);
-      replyState_ = rs_;
+    void EnterReplyState(ReplyState rs, int timeoutMilliSec) {
+      timer_.Start(timeoutMilliSec);
+      replyState_ = rs;
       if (replyState_ == ReplyState.END) {
         EnterLearningState(LearningState.END);
       }
       EnterReplyStateEvent?.Invoke(this, new System.EventArgs());
     }
 
-    void EnterLearningState(LearningState ls_) {
-      learningState_ = ls_;
+    void EnterLearningState(LearningState ls) {
+      learningState_ = ls;
     }
 
     /// <summary>
@@ -169,7 +169,7 @@ namespace mpss.learning {
         }
         break;
       case ReplyState.WAITING_FOR_NEXT_TRIGGER:
-        OnTimeout(sender: this, e: new System.EventArgs());
+        OnTimeout(this, new System.EventArgs());
         break;
       case ReplyState.WAITING_FOR_START:
         //まだ始める前
@@ -216,8 +216,8 @@ namespace mpss.learning {
           //間違った問題を
           if (idxMistakes_.Count > 0) {
             //再学習リストに入れる。そして、
-            foreach (int m_ in idxMistakes_) {
-              idxRemainQuestions_.Add(m_);
+            foreach (int qid in idxMistakes_) {
+              idxRemainQuestions_.Add(qid);
             }
             idxMistakes_.Clear();
             EnterLearningState(LearningState.MISTAKE_LEARNING);
@@ -234,14 +234,14 @@ namespace mpss.learning {
           if (idxMistakes_.Count > 0) {
             //間違った問題がまだあれば
             //もう1セット学習
-            foreach (int m_ in idxMistakes_) {
-              idxRemainQuestions_.Add(m_);
+            foreach (int qid in idxMistakes_) {
+              idxRemainQuestions_.Add(qid);
             }
             idxMistakes_.Clear();
           } else {
             //1回目で間違えた問題を答えられたとき
-            foreach (int m_ in idxFirstMistakes_) {
-              idxRemainQuestions_.Add(m_);
+            foreach (int qid in idxFirstMistakes_) {
+              idxRemainQuestions_.Add(qid);
             }
             EnterLearningState(LearningState.MISTAKE_LEARNING2);
           }
@@ -251,8 +251,8 @@ namespace mpss.learning {
           //1回目で間違えた問題を2回目に答えたとき
           if (idxMistakes_.Count > 0) {
             //間違い続けていれば、もう1セット追加
-            foreach (int m_ in idxMistakes_) {
-              idxRemainQuestions_.Add(m_);
+            foreach (int qid in idxMistakes_) {
+              idxRemainQuestions_.Add(qid);
             }
             idxMistakes_.Clear();
             SelectNextQuestion();
